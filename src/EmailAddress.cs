@@ -15,9 +15,6 @@ namespace PELDEBEX.ServerCluster.Property
         private bool _isDefault;
         private string _label;
 
-        static EmailAddress()
-        {
-        }
         public EmailAddress()
         {
         }
