@@ -136,10 +136,9 @@ namespace PELDEBEX.ServerCluster.Property
             string format = Resources.PhoneNumberFormat;
             string countryCode = (string.IsNullOrEmpty(CountryCode)) ? string.Empty : string.Format("+{0}", CountryCode);
             string areaCode = (string.IsNullOrEmpty(AreaCode)) ? string.Empty : string.Format("({0})", AreaCode);
-            string number = (string.IsNullOrEmpty(Number)) ? string.Empty : string.Format("{0}", Number);
+            string number = (string.IsNullOrEmpty(Number)) ? string.Empty : Number;
             string extension = (string.IsNullOrEmpty(Extension)) ? string.Empty : string.Format("ext. {0}", Extension);
-            string phoneNumber = (string.Format(format, countryCode, areaCode, number, extension)).Trim();
-            return phoneNumber;
+            return string.Format(format, countryCode, areaCode, number, extension).Trim();
         }
         public override bool Equals(object obj)
         {
